@@ -271,7 +271,7 @@ public class GameController : MonoBehaviour
         {
             EinheitenÜbrig -= Story.Casualties(5, token);
             am.MoveToTarget(camps[4].transform.position);
-            zm.Print(Story.GetEndText(level, 5, token) + "\n \nYou have " + Mathf.Max(EinheitenÜbrig, 0) + "% of your forcesl left", false);
+            zm.Print(Story.GetEndText(level, 5, token) + "\n \nYou have " + Mathf.Max(EinheitenÜbrig, 0) + "% of your forces left", false);
             if (CheckDead()) return;
             lSDone++;
             token = "";
@@ -390,7 +390,7 @@ public class GameController : MonoBehaviour
         {
             EinheitenÜbrig -= Story.Casualties(5, token);
             am.MoveToTarget(camps[4].transform.position);
-            zm.Print(Story.GetEndText(level, 5, token) + "\n \nYou have " + Mathf.Max(EinheitenÜbrig, 0) + "% of your forcesl left", false);
+            zm.Print(Story.GetEndText(level, 5, token) + "\n \nYou have " + Mathf.Max(EinheitenÜbrig, 0) + "% of your forces left", false);
             if (CheckDead()) return;
             lSDone++;
             token = "";
@@ -406,7 +406,7 @@ public class GameController : MonoBehaviour
         {
             EinheitenÜbrig -= Story.Casualties(1, token);
             am.MoveToTarget(camps[5].transform.position);
-            zm.Print(Story.GetEndText(level, 6, token) + "\n \nYou have " + Mathf.Max(EinheitenÜbrig, 0) + "% of your forcesl left", false);
+            zm.Print(Story.GetEndText(level, 6, token) + "\n \nYou have " + Mathf.Max(EinheitenÜbrig, 0) + "% of your forces left", false);
             if (CheckDead()) return;
             lSDone++;
             token = "";
