@@ -26,7 +26,7 @@ namespace UnityEngine
 
         static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
 
-        static Vector3 Cross(Vector3 a, Vector3 b) =>
+        internal static Vector3 Cross(Vector3 a, Vector3 b) =>
             new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
 
         /// <summary>Moves current toward target by at most maxDistanceDelta.</summary>
@@ -84,8 +84,9 @@ namespace UnityEngine
         public static Vector3 operator *(Quaternion q, Vector3 v)
         {
             // v + 2w(u x v) + 2 u x (u x v), with u the vector part of q.
-            Vector3 t = new Vector3(q.y * v.z - q.z * v.y, q.z * v.x - q.x * v.z, q.x * v.y - q.y * v.x) * 2;
-            return v + t * q.w + new Vector3(q.y * t.z - q.z * t.y, q.z * t.x - q.x * t.z, q.x * t.y - q.y * t.x);
+            Vector3 u = new Vector3(q.x, q.y, q.z);
+            Vector3 t = Vector3.Cross(u, v) * 2;
+            return v + t * q.w + Vector3.Cross(u, t);
         }
 
         public static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
@@ -105,10 +106,10 @@ namespace UnityEngine
         public static Quaternion LookRotation(Vector3 forward)
         {
             Vector3 f = forward * (1 / forward.magnitude);
-            Vector3 r = new Vector3(f.z, 0, -f.x); // up x forward
+            Vector3 r = Vector3.Cross(Vector3.up, f);
             if (r.magnitude < 1e-6f) r = new Vector3(1, 0, 0);
             r = r * (1 / r.magnitude);
-            Vector3 u = new Vector3(f.y * r.z - f.z * r.y, f.z * r.x - f.x * r.z, f.x * r.y - f.y * r.x);
+            Vector3 u = Vector3.Cross(f, r);
             // The matrix with columns r, u, f, turned into a quaternion.
             float trace = r.x + u.y + f.z;
             if (trace > 0)
