@@ -45,7 +45,7 @@ public class GameController : MonoBehaviour
     /// </summary>
     int playerLevel = 2; //default 2
     string token = "";
-    Vector3 basePoSition;
+    Vector3 basePosition;
     /// <summary>
     /// Forces left, in percent; Casualties subtracts from it and the printed value is clamped at
     /// zero.
@@ -61,7 +61,7 @@ public class GameController : MonoBehaviour
         am = army.GetComponent<ArmyController>();
         // The camera's scene position is kept as the desk view it returns to when not looking at
         // the fax.
-        basePoSition = this.gameObject.transform.position;
+        basePosition = this.gameObject.transform.position;
 
         //toMenu
         this.gameObject.transform.position = MenuPosition;
@@ -99,7 +99,7 @@ public class GameController : MonoBehaviour
         {
             this.gameObject.transform.position = Vector3.MoveTowards(
                this.gameObject.transform.position,
-               basePoSition,
+               basePosition,
                (1 / 1f) * Time.deltaTime
            );
         }
