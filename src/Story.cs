@@ -132,15 +132,15 @@ public static class Story {
 		if (level == 1) {
 			switch (stage) {
 			case 1:
-				return Consoquence (1, token);
+				return Consequence (1, token);
 			case 2:
-				return Consoquence (2, token);
+				return Consequence (2, token);
 			case 3:
-				return Consoquence (3, token);
+				return Consequence (3, token);
 			case 4:
-				return Consoquence (4, token);
+				return Consequence (4, token);
 			case 5:
-				return Consoquence (5, token);
+				return Consequence (5, token);
 			}
 		}
 
@@ -149,17 +149,17 @@ public static class Story {
 		if (level == 2) {
 			switch (stage) {
 			case 1:
-				return Consoquence (5, token);
+				return Consequence (5, token);
 			case 2:
-				return Consoquence (3, token);
+				return Consequence (3, token);
 			case 3:
-				return Consoquence (3, token);
+				return Consequence (3, token);
 			case 4:
-				return Consoquence (4, token);
+				return Consequence (4, token);
 			case 5:
-				return Consoquence (5, token);
+				return Consequence (5, token);
 			case 6:
-				return Consoquence (1, token);
+				return Consequence (1, token);
 			}
 		}
 
@@ -173,7 +173,7 @@ public static class Story {
 	/// other pair, including an unknown token name, returns an empty string instead of an error
 	/// line.
 	/// </summary>
-	static string Consoquence (int campType, string token)
+	static string Consequence (int campType, string token)
 	{
 		if (campType == 1 && token == TOKEN_UNG_ANGRIFF) { //Token1 Unguenstig + Angriff
 			return "\n--------------------------------\n         -- Result --\n--------------------------------\n" +
@@ -339,7 +339,7 @@ public static class Story {
 	/// <summary>
 	/// Returns the number of soldiers lost for a situation type and token and plays the matching
 	/// sound; the heaviest losses also shake the lamp. The type numbers must be the same ones
-	/// GetEndText passes to Consoquence so text and losses fit together.
+	/// GetEndText passes to Consequence so text and losses fit together.
 	/// </summary>
 	public static int Casualties (int campType, string token)
 	{
