@@ -75,14 +75,14 @@ public class GameController : MonoBehaviour
 
         // Calculate the direction to look at based on mouse position
         Vector3 lookPosition = Vector3.zero;
-        Vector3 temp = Camera.main.ScreenToViewportPoint(Input.mousePosition);
+        Vector3 mouseViewport = Camera.main.ScreenToViewportPoint(Input.mousePosition);
         // The outer bands are tested before the inner ones, so x below 0.1 takes the far left view
         // and only 0.1 to 0.2 takes the close one.
-        if (temp.x < 0.1f && !inMenu) lookPosition = lookLeft.transform.position - this.gameObject.transform.position;
-        else if (temp.x > 0.9 && !inMenu) lookPosition = lookRight.transform.position - this.gameObject.transform.position;
-        else if (temp.x > 0.8 && !inMenu) lookPosition = lookRightClose.transform.position - this.gameObject.transform.position;
-        else if (temp.x < 0.2 && !inMenu) lookPosition = lookLeftClose.transform.position - this.gameObject.transform.position;
-        else if (temp.y > 0.9 && !inMenu) lookPosition = lookUp.transform.position - this.gameObject.transform.position;
+        if (mouseViewport.x < 0.1f && !inMenu) lookPosition = lookLeft.transform.position - this.gameObject.transform.position;
+        else if (mouseViewport.x > 0.9 && !inMenu) lookPosition = lookRight.transform.position - this.gameObject.transform.position;
+        else if (mouseViewport.x > 0.8 && !inMenu) lookPosition = lookRightClose.transform.position - this.gameObject.transform.position;
+        else if (mouseViewport.x < 0.2 && !inMenu) lookPosition = lookLeftClose.transform.position - this.gameObject.transform.position;
+        else if (mouseViewport.y > 0.9 && !inMenu) lookPosition = lookUp.transform.position - this.gameObject.transform.position;
         else if (!inMenu) lookPosition = lookMiddle.transform.position - this.gameObject.transform.position;
 
         if (lookAtFax && !inMenu)
