@@ -4,10 +4,10 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The jobs of the game, played through DeskScene as a player would.</summary>
-public class JobTests
+/// <summary>What the game does, played through DeskScene as a player would.</summary>
+public class PlayTests
 {
-    public JobTests()
+    public PlayTests()
     {
         // The pages and sounds that the stand-in writes out are read from the scene instead.
         Console.SetOut(TextWriter.Null);
